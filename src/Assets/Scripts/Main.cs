@@ -325,6 +325,7 @@ public class Main : MonoBehaviour
         viruss = 0;
         viruss1 = 0;
         anonymos = 0;
+        zombi = 0;
         kotsam.SetActive(false);
 
         Application.Quit();
