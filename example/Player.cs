@@ -59,7 +59,8 @@ public class Player
         var behaviour = (MonoBehaviour)gameObject.AddComponent(type);
         foreach (var field in type.GetFields().Where(f => f.FieldType == typeof(GameObject) || f.FieldType.IsSubclassOf(typeof(Component))))
         {
-            var part = new GameObject(type.Name + "." + field.Name) { activeSelf = !hidden.Contains(type.Name + "." + field.Name) };
+            var name = type.Name + "." + field.Name;
+            var part = new GameObject(name) { activeSelf = !hidden.Contains(name) };
             field.SetValue(behaviour, field.FieldType == typeof(GameObject) ? part : part.AddComponent(field.FieldType));
         }
         if (behaviour is settings settings)

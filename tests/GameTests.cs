@@ -85,7 +85,7 @@ public class GameTests
     }
 
     [Theory, MemberData(nameof(Helpers))]
-    public void A_helper_is_refused_while_money_is_short_and_capped_at_10(string buy, float cost, string count, string one, float earnedIn6s)
+    public void A_helper_is_refused_while_money_is_short_and_capped_at_10(string buy, float cost, string count, string one, float _)
     {
         var player = Game();
         Main.money = cost - 1;
