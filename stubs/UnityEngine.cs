@@ -75,6 +75,8 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => invokes.Enqueue(methodName, Time.time + time);
 
+        public bool IsInvoking(string methodName) => invokes.UnorderedItems.Any(i => i.Element == methodName);
+
         public void SendMessage(string methodName) =>
             GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 

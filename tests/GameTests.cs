@@ -193,13 +193,18 @@ public class GameTests
         for (var frame = 0; frame < 50000 && !main.petya.activeSelf; frame++)
             lines = Play(player, "wait 0.02");
         Assert.Contains("Main.ek ду = 1", lines);
-        var money = Main.money;
+        Main.money = 300;
         Play(player, "Main.Bjopraz");
-        Assert.Equal(money - 300, Main.money);
+        Assert.Equal(0, Main.money);
         Assert.Equal(0, main.ek.GetInteger("ду"));
-        Assert.Contains("Main.tirum shown", Play(player, "Main.vilcvglas"));
         Play(player, "wait 60");
+        Assert.Contains("Main.tirum shown", Play(player, "Main.vilcvglas"));
+        Play(player, "wait 59");
+        Assert.True(main.tirum.activeSelf);
+        Play(player, "wait 2");
         Assert.False(main.tirum.activeSelf);
+        Play(player, "Main.vilcvglas", "wait 30");
+        Assert.True(main.tirum.activeSelf);
     }
 
     [Theory]

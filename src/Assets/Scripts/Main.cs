@@ -161,6 +161,7 @@ public class Main : MonoBehaviour
         {
             zombi = PlayerPrefs.GetFloat("key_zombi");
         }
+        but.onClick.AddListener(TaskOnClick);
     }
 
     void FixedUpdate()
@@ -217,8 +218,6 @@ public class Main : MonoBehaviour
         }
 
 
-        but.onClick.AddListener(TaskOnClick);
-
         if (tel2 == 0)
         {
             oke.SetActive(false);
@@ -255,7 +254,7 @@ public class Main : MonoBehaviour
         virusu.text = "" + viruss + "x";
         virusu1.text = "" + viruss1 + "x";
 
-        if (tirum)
+        if (tirum.activeSelf && !IsInvoking("vod"))
         {
             Invoke("vod", 60);
         }
@@ -330,6 +329,7 @@ public class Main : MonoBehaviour
 
         Application.Quit();
         tel2 = 0;
+        PRefs();
 
 
     }
