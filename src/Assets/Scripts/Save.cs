@@ -2,7 +2,4 @@ using UnityEngine;
 
 public class Save : MonoBehaviour
 {
-    public Save()
-    {
-    }
 }
