@@ -3,24 +3,24 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class Loading : MonoBehaviour {
-    Slider slidd;
+    Slider slider;
     // Start is called before the first frame update
     void Start () {
-        slidd = GetComponent<Slider> ();
-        StartCoroutine(kto());
+        slider = GetComponent<Slider> ();
+        StartCoroutine(Fill());
     }
 
     // Update is called once per frame
     void Update () {
-        if(slidd.value == 100){
+        if(slider.value == 100){
             Application.LoadLevel("Game");
         }
     }
 
-    IEnumerator kto () {
+    IEnumerator Fill () {
 
         while (true) {
-            slidd.value = slidd.value + Random.Range (4, 15);
+            slider.value = slider.value + Random.Range (4, 15);
 
             yield return new WaitForSeconds (1f);
         }

@@ -57,7 +57,7 @@ public class Main : MonoBehaviour
     public Button but;
     public GameObject gar;
 
-    void PRefs()
+    void SavePrefs()
     {
         PlayerPrefs.SetFloat("mone", money);
         PlayerPrefs.SetFloat("mish", mishi);
@@ -168,7 +168,7 @@ public class Main : MonoBehaviour
     {
         if (lol >= 1)
         {
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
             lol = 0;
         }
     }
@@ -275,7 +275,7 @@ public class Main : MonoBehaviour
         tigr.text = "Cat" + koti;
 
 
-        PRefs();
+        SavePrefs();
 
         Bitcoin.text = "" + money;
 
@@ -302,7 +302,7 @@ public class Main : MonoBehaviour
         }
     }
 
-    IEnumerator MishCes()
+    IEnumerator MouseSec()
     {
         while (true)
         {
@@ -329,7 +329,7 @@ public class Main : MonoBehaviour
 
         Application.Quit();
         tel2 = 0;
-        PRefs();
+        SavePrefs();
 
 
     }
@@ -364,97 +364,97 @@ public class Main : MonoBehaviour
 
         if (mishi == 1)
         {
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 2)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 3)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 4)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 5)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 6)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 7)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 8)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 9)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         if (mishi == 10)
         {
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
-            StartCoroutine(MishCes());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
+            StartCoroutine(MouseSec());
         }
 
         goo.SetActive(false);

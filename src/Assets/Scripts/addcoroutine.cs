@@ -4,7 +4,7 @@ using UnityEngine.Monetization;
 
 public class addcoroutine : MonoBehaviour {
     void Start () {
-        StartCoroutine (e ());
+        StartCoroutine (ShowRewardedVideo ());
 
         if (Monetization.isSupported) {
             Monetization.Initialize ("YOUR_UNITY_GAME_ID", false);
@@ -15,10 +15,10 @@ public class addcoroutine : MonoBehaviour {
     void Update () {
 
     }
-    void kok () {
+    void Reward () {
         Main.money = Main.money + 50;
     }
-    IEnumerator e () {
+    IEnumerator ShowRewardedVideo () {
 
         while (true) {
             if (Monetization.IsReady ("rewardedVideo")) {
@@ -38,7 +38,7 @@ public class addcoroutine : MonoBehaviour {
     void HandleShowResult (ShowResult result) {
         switch (result) {
             case ShowResult.Finished:
-                kok ();
+                Reward ();
                 break;
             case ShowResult.Failed:
 
